@@ -1,0 +1,100 @@
+using System;
+using System.Web;
+using System.Web.Mvc;
+using Template.Models;
+using System.Collections;
+
+namespace Template.Controllers
+{
+    public class AdminController : Controller
+    {
+        private IAdminRepository admins;
+        public AdminController(IAdminRepository adin)
+        {
+            admins = adin;
+        }
+        // GET: Admin
+        public ActionResult Index()
+        {
+            if (Session["Name"] =="admin")
+                return View(admins.Information());
+            return RedirectToAction("Index","Home");
+        }
+        public ActionResult EmployerDetail()
+        {
+            if (Session["Name"] == "admin")
+            {
+                ArrayList employers = admins.Employers();
+                return View(employers);
+            }
+            return RedirectToAction("Index", "Home");
+        }
+        public ActionResult UserDetail()
+        {
+            if (Session["Name"] == "admin")
+            {
+                ArrayList users = admins.Users();
+                return View(users);
+            }
+            return RedirectToAction("Index", "Home");
+        }
+        public ActionResult AllJobs()
+        {
+            if (Session["Name"] == "admin")
+            {
+                ArrayList job = new ArrayList();
+                job = admins.Jobs();
+                return View(job);
+            }
+            return RedirectToAction("Index", "Home");
+        }
+        /// <summary>
+        /// Definations For PartialView of Modals(jquery) 
+        /// </summary>
+        /// <param name="id"></param>
+        /// <returns></returns>
+
+        public PartialViewResult DetailsUser(int id)
+        {
+            User user = admins.UserDetail(id);
+            return PartialView(user);
+        }
+        public PartialViewResult DetailsJob(int id)
+        {
+            Job job = admins.JobDetail(id);
+            return PartialView(job);
+        }
+        public PartialViewResult DetailEmployer(int id)
+        {
+            Organization org = admins.EmpDetails(id);
+            return PartialView(org);
+        }
+        public ActionResult DeleteJob(int id)
+        {
+            if (Session["Name"] == "admin")
+            {
+                admins.DeleteJob(id);
+                return RedirectToAction("AllJObs","Admin");
+            }
+            return RedirectToAction("Index", "Home");
+        }
+        public ActionResult DeleteEmployer(int id)
+        {
+            if (Session["Name"] == "admin")
+            {
+                admins.DeleteEmp(id);
+                return RedirectToAction("EmployerDetail", "Admin");
+            }
+            return RedirectToAction("Index", "Home");
+        }
+        public ActionResult DeleteUser(int id)
+        {
+            if (Session["Name"] == "admin")
+            {
+                admins.DeleteUser(id);
+                return RedirectToAction("UserDetail","Admin");
+            }
+            return RedirectToAction("Index", "Home");
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace Template.Models
+{
+    public partial class Achievement
+    {
+        public int Id { get; set; }
+        public Nullable<int> UserId { get; set; }
+        public string Title { get; set; }
+        public string Description { get; set; }
+    
+        public virtual User User { get; set; }
+    }
+}

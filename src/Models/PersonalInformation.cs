@@ -1,0 +1,17 @@
+using System;
+
+namespace Template.Models
+{
+    public partial class PersonalInformation
+    {
+        public int Id { get; set; }
+        public Nullable<int> UId { get; set; }
+        public string FName { get; set; }
+        public string Address { get; set; }
+        public string Mobile { get; set; }
+        public string Email { get; set; }
+        public Nullable<int> ExpectedSalary { get; set; }
+        public string CareerLevel { get; set; }
+        public string Expereince { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+namespace Template.Models
+{
+    using System;
+    
+    public partial class SavedResume
+    {
+        public int Id { get; set; }
+        public string UserName { get; set; }
+        public string Experience { get; set; }
+        public Nullable<int> OrganizationId { get; set; }
+    
+        public virtual Organization Organization { get; set; }
+    }
+}

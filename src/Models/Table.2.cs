@@ -1,0 +1,7 @@
+namespace Template.Models
+{
+    public partial class Table
+    {
+        public int Id { get; set; }
+    }
+}
