@@ -121,7 +121,7 @@ namespace Template.Controllers
         {
             if (userrepo.RegisterUser(u))
                 return RedirectToAction("Index", "Home");
-            return RedirectToAction("Signup", "Accounts");
+            return RedirectToAction("SignUp", "Accounts");
         }
         /// <summary>
         /// Registering Organization
@@ -131,8 +131,8 @@ namespace Template.Controllers
         public ActionResult RegisterOrganization(Organization org)
         {
             if (userrepo.RegisterOrganization(org))
-                return RedirectToAction("LogIn", "Accounts");
-            return RedirectToAction("Signup", "Accounts");
+                return RedirectToAction("Login", "Accounts");
+            return RedirectToAction("SignUp", "Accounts");
         }
         /// <summary>
         /// Organization Signup landing

@@ -63,7 +63,7 @@ namespace Template.Models
         }
         public void Edit(Job job)
         {
-            ce.Entry(job).State=System.Data.EntityState.Modified;
+            ce.Entry(job).State=System.Data.Entity.EntityState.Modified;
             ce.SaveChanges();
         }
         public Inbox Reply(String name)

@@ -4,9 +4,6 @@ namespace Template.Models
     
     public partial class Language
     {
-        public int Id { get; set; }
-        public Nullable<int> UserId { get; set; }
-        public string Name { get; set; }
         public string Profeceincy_Level { get; set; }
     
         public virtual User User { get; set; }

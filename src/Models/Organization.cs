@@ -9,6 +9,7 @@ namespace Template.Models
             this.Inboxes = new HashSet<Inbox>();
             this.Jobs = new HashSet<Job>();
             this.SavedResumes = new HashSet<SavedResume>();
+            this.ReceivedResumes = new HashSet<ReceivedResume>();
         }
     
         public int Id { get; set; }

@@ -13,5 +13,13 @@ namespace Template.Models
         public Nullable<int> ExpectedSalary { get; set; }
         public string CareerLevel { get; set; }
         public string Expereince { get; set; }
+        public string LName { get; set; }
+        public string Father_sName { get; set; }
+        public Nullable<System.DateTime> DOB { get; set; }
+        public string Country { get; set; }
+        public string CNIC { get; set; }
+        public string About { get; set; }
+        public string LinkedIn { get; set; }
+        public string ProfilePic { get; set; }
     }
 }

@@ -31,7 +31,7 @@ namespace Template.Models
 
             person.UId = userid;
 
-            ce.Entry(x).State = System.Data.EntityState.Modified;
+            ce.Entry(x).State = System.Data.Entity.EntityState.Modified;
             ce.SaveChanges();
         }
         public CVList CV(int userid)

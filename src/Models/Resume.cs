@@ -4,7 +4,6 @@ namespace Template.Models
 {
     public partial class Resume
     {
-        public int ID { get; set; }
         public Nullable<int> UserID { get; set; }
         public string path { get; set; }
     }

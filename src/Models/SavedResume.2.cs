@@ -7,8 +7,5 @@ namespace Template.Models
         public int Id { get; set; }
         public string UserName { get; set; }
         public string Experience { get; set; }
-        public Nullable<int> OrganizationId { get; set; }
-    
-        public virtual Organization Organization { get; set; }
     }
 }

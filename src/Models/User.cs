@@ -16,11 +16,12 @@ namespace Template.Models
             this.SavedJobs = new HashSet<SavedJob>();
             this.Skills = new HashSet<Skill>();
             this.Resumes = new HashSet<Resume>();
+            this.Languages = new HashSet<Language>();
+            this.ReceivedResumes = new HashSet<ReceivedResume>();
         }
     
         public int Id { get; set; }
         public string Name { get; set; }
-        public string Email { get; set; }
         public string Password { get; set; }
         public Nullable<int> ExpectedSalary { get; set; }
         public string CareerLevel { get; set; }

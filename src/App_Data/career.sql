@@ -1,0 +1,17 @@
+-- Tables of the career database (MariaDB), the same as Models/CareerModel.edmx.
+CREATE TABLE IF NOT EXISTS `Academic` (`Id` INT AUTO_INCREMENT PRIMARY KEY, `UserId` INT, `DegreeLevel` LONGTEXT, `DegreeTitle` LONGTEXT, `Completion_date` DATETIME, `Grade` DOUBLE, `Institution` LONGTEXT, `Start_Date` DATETIME);
+CREATE TABLE IF NOT EXISTS `Achievement` (`Id` INT AUTO_INCREMENT PRIMARY KEY, `UserId` INT, `Title` LONGTEXT, `Description` LONGTEXT);
+CREATE TABLE IF NOT EXISTS `Exprience` (`Id` INT AUTO_INCREMENT PRIMARY KEY, `UserId` INT, `JobTitle` LONGTEXT, `Description` LONGTEXT, `Start_Date` DATETIME, `Finish_Date` DATETIME, `Organization` LONGTEXT);
+CREATE TABLE IF NOT EXISTS `Job` (`Id` INT AUTO_INCREMENT PRIMARY KEY, `JobName` LONGTEXT, `CompanyName` LONGTEXT, `Description` LONGTEXT, `Location` LONGTEXT, `Date_Posted` DATETIME, `Date_Expired` DATETIME, `Job_Type` LONGTEXT, `OrganizationId` INT, `Requirements` LONGTEXT, `Vacancy` INT, `Qualification` LONGTEXT, `MinSalary` INT, `MaxSalary` INT, `Experience` LONGTEXT);
+CREATE TABLE IF NOT EXISTS `Language` (`Id` INT AUTO_INCREMENT PRIMARY KEY, `UserId` INT, `Name` LONGTEXT, `Proficiency` LONGTEXT, `Profeceincy_Level` LONGTEXT);
+CREATE TABLE IF NOT EXISTS `Organization` (`Id` INT AUTO_INCREMENT PRIMARY KEY, `Name` LONGTEXT, `Email` LONGTEXT, `Password` LONGTEXT, `Location` LONGTEXT, `Company_size` LONGTEXT, `Category` LONGTEXT, `hremail` LONGTEXT, `Post` LONGTEXT, `Country` LONGTEXT, `City` LONGTEXT, `Indsutry` LONGTEXT, `Phone` DECIMAL(18,0), `Website` LONGTEXT, `Establish` DATETIME);
+CREATE TABLE IF NOT EXISTS `Project` (`Id` INT AUTO_INCREMENT PRIMARY KEY, `UserId` INT, `Title` LONGTEXT, `Description` LONGTEXT, `Date` DATETIME, `ProjectTitle` LONGTEXT, `Current_Status` TINYINT(1));
+CREATE TABLE IF NOT EXISTS `SavedJob` (`ID` INT AUTO_INCREMENT PRIMARY KEY, `UserId` INT, `JobId` INT, `Apply_Status` TINYINT(1));
+CREATE TABLE IF NOT EXISTS `Skill` (`Id` INT AUTO_INCREMENT PRIMARY KEY, `UserId` INT, `Title` LONGTEXT);
+CREATE TABLE IF NOT EXISTS `User` (`Id` INT AUTO_INCREMENT PRIMARY KEY, `Name` LONGTEXT, `EMail` LONGTEXT, `Password` LONGTEXT, `ExpectedSalary` INT, `CareerLevel` LONGTEXT, `Experience` LONGTEXT, `FName` LONGTEXT, `LName` LONGTEXT, `EducationLevel` LONGTEXT);
+CREATE TABLE IF NOT EXISTS `PersonalInformation` (`Id` INT AUTO_INCREMENT PRIMARY KEY, `UId` INT, `FName` LONGTEXT, `Address` LONGTEXT, `Mobile` LONGTEXT, `Email` LONGTEXT, `ExpectedSalary` INT, `CareerLevel` LONGTEXT, `Expereince` LONGTEXT, `LName` LONGTEXT, `Father_sName` LONGTEXT, `DOB` DATETIME, `Country` LONGTEXT, `CNIC` LONGTEXT, `About` LONGTEXT, `LinkedIn` LONGTEXT, `ProfilePic` LONGTEXT);
+CREATE TABLE IF NOT EXISTS `Resume` (`Id` INT AUTO_INCREMENT PRIMARY KEY, `Title` LONGTEXT, `DesireJob` LONGTEXT, `UserID` INT, `path` LONGTEXT);
+CREATE TABLE IF NOT EXISTS `Table` (`Id` INT AUTO_INCREMENT PRIMARY KEY, `IsEnable` LONGTEXT);
+CREATE TABLE IF NOT EXISTS `SavedResume` (`Id` INT AUTO_INCREMENT PRIMARY KEY, `UserId` INT, `OrganizationId` INT, `ResumeName` LONGTEXT, `File` LONGTEXT, `Name` LONGTEXT, `UserName` LONGTEXT, `Experience` LONGTEXT);
+CREATE TABLE IF NOT EXISTS `ReceivedResume` (`Id` INT AUTO_INCREMENT PRIMARY KEY, `UserId` INT, `Job` LONGTEXT, `OrgId` INT, `Name` LONGTEXT);
+CREATE TABLE IF NOT EXISTS `Inbox` (`Id` INT AUTO_INCREMENT PRIMARY KEY, `UserId` INT, `OrgId` INT, `Message` LONGTEXT, `Subject` LONGTEXT, `ResName` LONGTEXT, `Email` LONGTEXT);

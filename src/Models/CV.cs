@@ -1,0 +1,7 @@
+namespace Template.Models
+{
+    public class CV
+    {
+        public PersonalInformation personal;
+    }
+}
