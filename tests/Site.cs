@@ -59,6 +59,15 @@ public class Site
         return site;
     }
 
+    // Posts a job through the employer's form and returns its id, read from the public job list.
+    public string PostJob(string jobName, params string[] fields)
+    {
+        var form = new List<string> { "JobName", jobName };
+        form.AddRange(fields);
+        Post("Employer/PostJob", form.ToArray());
+        return System.Text.RegularExpressions.Regex.Match(Get("Jobs/Jobs"), "JobDetails/(\\d+)\">" + jobName + "<").Groups[1].Value;
+    }
+
     // The first column of a query's rows, read from the site's MariaDB.
     public static string Sql(string query)
     {

@@ -62,7 +62,7 @@ namespace Template.Controllers
                 list.Add(job);
             }
 
-            return View("Jobsspecs", list);
+            return View("JObsspecs", list);
 
 
         }
@@ -80,7 +80,7 @@ namespace Template.Controllers
             saved.Apply_Status = true;
             saved.UserId = userId;
             jobs.SaveJob(saved);
-            return RedirectToAction("CreateCv", "Profiles");
+            return RedirectToAction("CreateCV", "Profiles");
         }
         public ActionResult Jobs()
         {

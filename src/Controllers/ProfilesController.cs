@@ -49,7 +49,7 @@ namespace Template.Controllers
         {
             int userid = (int)Session["UID"];
             HttpPostedFileBase file = Request.Files[0];
-            file.SaveAs(Server.MapPath("~\\Content\\Resume\\" + Path.GetFileName(file.FileName)));
+            file.SaveAs(Server.MapPath("~/Content/Resume/" + Path.GetFileName(file.FileName)));
             string FileName = Path.GetFileName(file.FileName);
             string path = FileName.ToString();
             profile.SaveEditedInfo(person,userid,path);
@@ -76,7 +76,7 @@ namespace Template.Controllers
                 ArrayList savedJobs = new ArrayList();
                 CareerEntities sql = new CareerEntities();
                 sql.SavedJobs.Where(x => x.UserId == userid);
-                foreach (Job jobs in sql.Jobs)
+                foreach (Job jobs in sql.Jobs.ToList())
                 {
                     try{
                         jobs.SavedJobs.First(x => x.UserId == userid);
@@ -129,8 +129,8 @@ namespace Template.Controllers
                 Response.ContentType = "application/octet-stream";
                 Response.AppendHeader("Content-Disposition", "attachment;filename=" + filename);
                 Response.TransmitFile(Server.MapPath("~/Content/Resume/" + filename));
-                Response.End();
-                return RedirectToAction("ViewResume");
+                HttpContext.ApplicationInstance.CompleteRequest();
+                return new EmptyResult();
 
 
             }

@@ -33,7 +33,7 @@ namespace Template.Controllers
         {
             resume.UserID = (int)Session["UID"];
             HttpPostedFileBase file = Request.Files[0];
-            file.SaveAs(Server.MapPath("~\\Content\\Resume\\" + Path.GetFileName(file.FileName)));
+            file.SaveAs(Server.MapPath("~/Content/Resume/" + Path.GetFileName(file.FileName)));
             string FileName = Path.GetFileName(file.FileName);
             string path = FileName.ToString();
             resume.path=path;
