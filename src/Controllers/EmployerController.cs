@@ -91,7 +91,7 @@ namespace Template.Controllers
             CareerEntities ent = new CareerEntities();
             System.Collections.ArrayList results = new System.Collections.ArrayList();
             
-            foreach (Language skills in ent.Languages.Where(x=>x.Name.Contains(skill)||x.Name.Contains(skill2)||x.Name.Contains(skill3)))
+            foreach (Language skills in ent.Languages.Where(x=>x.Name.Contains(skill)||x.Name.Contains(skill2)||x.Name.Contains(skill3)).ToList())
             {
                 PersonalInformation info = ent.PersonalInformations.First(x => x.UId == skills.UserId);
                 RequiredCandidate can = new RequiredCandidate();
