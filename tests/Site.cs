@@ -4,6 +4,8 @@ using System.Diagnostics;
 using System.Net;
 using System.Net.Http;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 // One visitor of the started site (SITE), with its own cookies; follows redirects like a browser.
 public class Site
 {

@@ -74,7 +74,7 @@ namespace Template.Controllers
             if (Session["Name"] == "admin")
             {
                 admins.DeleteJob(id);
-                return RedirectToAction("AllJObs","Admin");
+                return RedirectToAction("AllJobs","Admin");
             }
             return RedirectToAction("Index", "Home");
         }
