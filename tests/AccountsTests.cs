@@ -15,6 +15,12 @@ public class AccountsTests
     }
 
     [Fact]
+    public void WebApiRouteIsRegistered()
+    {
+        Assert.Contains("No type was found that matches the controller named 'jobs'", new Site().Get("api/jobs"));
+    }
+
+    [Fact]
     public void SeekerRegistersSignsInAndOut()
     {
         var site = Site.Seeker(out string name);

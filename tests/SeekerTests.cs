@@ -18,6 +18,8 @@ public class SeekerTests
         var site = new Site();
         Assert.Contains(name, site.Get("Jobs/Jobs"));
         Assert.Contains(name, site.Get("Jobs/ViewJobs"));
+        Assert.Contains("<h1>Jobs</h1>", site.Get("Home/ViewAllJobs"));
+        Assert.Contains("<h1>Jobs</h1>", site.Get("Jobs/ViewAllJobs"));
         string details = site.Get("Jobs/JobDetails/" + id);
         Assert.Contains("Welds frames", details);
         Assert.Contains("/Profiles/Apply/" + id, details);
@@ -111,6 +113,14 @@ public class SeekerTests
         Assert.Contains(name, site.Get("Profiles/SavedJobs"));
         site.Get("Profiles/DeleteSavedJob/" + id);
         Assert.DoesNotContain(name, site.Get("Profiles/SavedJobs"));
+    }
+
+    [Fact]
+    public void ResumeAndCoverLetterPages()
+    {
+        var site = new Site();
+        Assert.Contains("/Profiles/ResumeBuilder", site.Get("Resume/Resume"));
+        Assert.Contains("<h1>Cover letter</h1>", site.Get("Resume/CreateLetter"));
     }
 
     [Fact]
