@@ -15,10 +15,5 @@ namespace Template.Models
         {
             command.CommandText = Like.Replace(command.CommandText, "LIKE CONCAT('$1', @$2, '$3')");
         }
-
-        public override void ScalarExecuting(DbCommand command, DbCommandInterceptionContext<object> interceptionContext)
-        {
-            command.CommandText = Like.Replace(command.CommandText, "LIKE CONCAT('$1', @$2, '$3')");
-        }
     }
 }
