@@ -48,6 +48,8 @@ public class AccountsTests
     {
         var site = new Site();
         site.Post("Accounts/SignIn", "EMail", "site-admin@x", "Password", "admin");
+        Assert.Equal("/Accounts/Login", site.Path);
+        site.Post("Accounts/SignIn", "EMail", "admin", "Password", "admin");
         Assert.Equal("/Admin", site.Path);
         site = new Site();
         site.Post("Accounts/SignIn", "EMail", "nobody@x", "Password", "wrong");

@@ -6,7 +6,7 @@ public class AdminTests
     static Site Admin()
     {
         var site = new Site();
-        site.Post("Accounts/SignIn", "EMail", "admin@site.test", "Password", "admin");
+        site.Post("Accounts/SignIn", "EMail", "admin", "Password", "admin");
         return site;
     }
 
@@ -42,13 +42,14 @@ public class AdminTests
         var employer = Site.Employer(out string company);
         string first = Site.Unique("Cook"), second = Site.Unique("Baker");
         string firstId = employer.PostJob(first);
-        employer.PostJob(second);
+        string secondId = employer.PostJob(second);
 
         var seeker = Site.Seeker(out string name);
         seeker.Post("Profiles/SavePersonalInformation", "FName", name);
         seeker.Post("Profiles/SaveSkills", "Title", "Baking");
         seeker.Post("Profiles/SaveLanguage", "Name", "Basque");
         seeker.Get("Jobs/SaveJob/" + firstId);
+        seeker.Get("Jobs/SaveJob/" + secondId);
         seeker.Upload("Resume/Save", name + ".txt", new byte[] { 1 }, "Title", "cv");
         string userId = Id(admin.Get("Admin/UserDetail"), name, "DetailsUser");
 
@@ -59,6 +60,7 @@ public class AdminTests
         admin.Get("Admin/DeleteEmployer/" + Id(admin.Get("Admin/EmployerDetail"), company, "DetailEmployer"));
         Assert.DoesNotContain(company, admin.Get("Admin/EmployerDetail"));
         Assert.DoesNotContain(second, admin.Get("Admin/AllJobs"));
+        Assert.Equal("0", Site.Sql("SELECT COUNT(*) FROM SavedJob WHERE JobId = " + secondId));
 
         admin.Get("Admin/DeleteUser/" + userId);
         Assert.DoesNotContain(name, admin.Get("Admin/UserDetail"));
@@ -71,7 +73,7 @@ public class AdminTests
     public void AdminPagesSendOthersHome()
     {
         foreach (var site in new[] { new Site(), Site.Seeker(out _) })
-            foreach (string page in new[] { "Admin/Index", "Admin/UserDetail", "Admin/EmployerDetail", "Admin/AllJobs", "Admin/DeleteUser/1" })
+            foreach (string page in new[] { "Admin/Index", "Admin/UserDetail", "Admin/EmployerDetail", "Admin/AllJobs", "Admin/DeleteUser/1", "Admin/DetailsUser/1" })
                 Assert.Contains("Find a job", site.Get(page));
     }
 }

@@ -28,6 +28,11 @@ public class EmployerTests
         Assert.Equal("/Jobs/JobDetails/" + id, seeker.Path);
         seeker.Get("Profiles/Apply/" + id);
         Assert.Equal("1", Site.Sql($"SELECT COUNT(*) FROM ReceivedResume WHERE Name = '{name}'"));
+        seeker.Get("Profiles/Apply/" + employer.PostJob(Site.Unique("Diver")));
+        Assert.Equal("2", Site.Sql($"SELECT COUNT(*) FROM ReceivedResume WHERE Name = '{name}'"));
+        var noCv = Site.Seeker(out _);
+        noCv.Get("Profiles/Apply/" + id);
+        Assert.Equal("/Profiles/ResumeBuilder", noCv.Path);
 
         string received = employer.Get("Employer/SearchCV");
         Assert.Contains($"<td>{name}</td><td>{job}</td>", received);
@@ -54,7 +59,15 @@ public class EmployerTests
         Assert.Equal($"{job} Lead|{company}|Oslo|Ropes|2|2026-12-01 00:00:00",
             Site.Sql($"SELECT CONCAT_WS('|', JobName, CompanyName, Location, Requirements, Vacancy, Date_Posted) FROM Job WHERE Id = {id}"));
 
+        var other = Site.Employer(out _);
+        other.Post("Employer/Edit", "Id", id, "JobName", "Taken");
+        other.Get("Employer/DeleteJob/" + id);
+        Assert.Contains($"{job} Lead", new Site().Get("Jobs/Jobs"));
+
+        Site.Seeker(out _).Get("Jobs/SaveJob/" + id);
+        Site.Seeker(out _).Get("Jobs/SaveJob/" + id);
         employer.Get("Employer/DeleteJob/" + id);
+        Assert.Equal("0", Site.Sql("SELECT COUNT(*) FROM SavedJob WHERE JobId = " + id));
         Assert.DoesNotContain(job, employer.Get("Employer/EmployerJobs"));
         Assert.DoesNotContain(job, new Site().Get("Jobs/Jobs"));
     }
@@ -65,9 +78,11 @@ public class EmployerTests
         var employer = Site.Employer(out _);
         Candidate(out string name, out string language, out string country);
         Assert.Contains($"<td>{name} Q</td>", employer.Get("Employer/Searched?skill=" + language));
-        Assert.Contains($"<td>{name}Q</td><td>Main street {country}</td>", employer.Get("Employer/Searched?location=" + country));
+        Assert.Contains($"<td>{name} Q</td><td>Main street {country}</td>", employer.Get("Employer/Searched?location=" + country));
 
         employer.Get("Employer/SaveResume?name=" + name + " Q");
+        Site.Seeker(out _).Post("Profiles/SavePersonalInformation", "FName", name.Substring(1), "Address", "Side street");
+        Assert.Contains("Side street", employer.Get("Employer/CandidateDetails?name=" + name.Substring(1)));
         Assert.Equal("7 years", Site.Sql($"SELECT Experience FROM SavedResume WHERE UserName = '{name}'"));
 
         string reply = employer.Get("Employer/Reply?name=" + name);
@@ -81,7 +96,7 @@ public class EmployerTests
     public void EmployerPagesSendAVisitorHome()
     {
         var site = new Site();
-        foreach (string page in new[] { "Employer/PostJobs", "Employer/EmployerJobs", "Employer/EditJob/1" })
+        foreach (string page in new[] { "Employer/PostJobs", "Employer/EmployerJobs", "Employer/EditJob/1", "Employer/Edit", "Employer/DeleteJob/1" })
             Assert.Contains("Find a job", site.Get(page));
     }
 }

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 public class SeekerTests
@@ -71,9 +72,13 @@ public class SeekerTests
         string cv = site.Get("Profiles/ViewResume");
         Assert.Contains(name + " Edited", cv);
         Assert.Contains("Peru", cv);
-        Assert.Contains("Content/Resume/" + photo, cv);
-        site.Get("Content/Resume/" + photo);
+        string src = Regex.Match(cv, "Content/Resume/[^\"]*" + photo).Value;
+        site.Get(src);
         Assert.Equal(new byte[] { 1, 2, 3 }, site.Response.Content.ReadAsByteArrayAsync().Result);
+        site.Upload("Profiles/SaveEditedPersonalInformation", "", new byte[0], "FName", name, "LName", "Again");
+        cv = site.Get("Profiles/ViewResume");
+        Assert.Contains(name + " Again", cv);
+        Assert.Contains(src, cv);
     }
 
     [Fact]
@@ -97,8 +102,9 @@ public class SeekerTests
     {
         var site = Site.Seeker(out string name);
         byte[] file = Enumerable.Range(0, 5000).Select(i => (byte)(i * 7)).ToArray();
-        site.Upload("Resume/Save", name + ".pdf", file, "Title", "Mine", "DesireJob", "Welder");
+        site.Upload("Resume/Save", "resume.pdf", file, "Title", "Mine", "DesireJob", "Welder");
         Assert.Equal("/Profiles/CreateCV", site.Path);
+        Site.Seeker(out _).Upload("Resume/Save", "resume.pdf", new byte[] { 9 }, "Title", "Theirs");
         site.Get("Profiles/AddResume");
         Assert.Equal(file, site.Response.Content.ReadAsByteArrayAsync().Result);
     }
@@ -127,7 +133,7 @@ public class SeekerTests
     public void SeekerPagesSendAVisitorHome()
     {
         var site = new Site();
-        foreach (string page in new[] { "Profiles/CreateCV", "Profiles/SavedJobs", "Profiles/ResumeBuilder", "Resume/Upload" })
+        foreach (string page in new[] { "Profiles/CreateCV", "Profiles/SavedJobs", "Profiles/ResumeBuilder", "Resume/Upload", "Jobs/SaveJob/1" })
             Assert.Contains("Find a job", site.Get(page));
     }
 }

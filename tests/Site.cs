@@ -30,7 +30,9 @@ public class Site
     {
         var content = new MultipartFormDataContent();
         for (int i = 0; i < form.Length; i += 2) content.Add(new StringContent(form[i + 1]), form[i]);
-        content.Add(new ByteArrayContent(file), "file", fileName);
+        var part = new ByteArrayContent(file);
+        part.Headers.ContentDisposition = new System.Net.Http.Headers.ContentDispositionHeaderValue("form-data") { Name = "\"file\"", FileName = "\"" + fileName + "\"" };
+        content.Add(part);
         return Send(new HttpRequestMessage(HttpMethod.Post, url) { Content = content });
     }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Web;
+using System.Web.Configuration;
 using System.Web.Mvc;
 using Template.Models;
 
@@ -62,7 +63,7 @@ namespace Template.Controllers
         {
             try
             {
-                if (EMail.Contains("admin") && Password.Equals("admin"))
+                if (EMail.Equals(WebConfigurationManager.AppSettings["AdminEmail"]) && Password.Equals(WebConfigurationManager.AppSettings["AdminPassword"]))
                 {
                     Session["Name"] = "admin";
                     return RedirectToAction("Index", "Admin");

@@ -54,18 +54,24 @@ namespace Template.Controllers
         /// <param name="id"></param>
         /// <returns></returns>
 
-        public PartialViewResult DetailsUser(int id)
+        public ActionResult DetailsUser(int id)
         {
+            if (Session["Name"] != "admin")
+                return RedirectToAction("Index", "Home");
             User user = admins.UserDetail(id);
             return PartialView(user);
         }
-        public PartialViewResult DetailsJob(int id)
+        public ActionResult DetailsJob(int id)
         {
+            if (Session["Name"] != "admin")
+                return RedirectToAction("Index", "Home");
             Job job = admins.JobDetail(id);
             return PartialView(job);
         }
-        public PartialViewResult DetailEmployer(int id)
+        public ActionResult DetailEmployer(int id)
         {
+            if (Session["Name"] != "admin")
+                return RedirectToAction("Index", "Home");
             Organization org = admins.EmpDetails(id);
             return PartialView(org);
         }

@@ -70,17 +70,28 @@ namespace Template.Controllers
         public ActionResult Edit(Job job)
         {
             
-            emp.Edit(job);
+            if (Session["OName"] == null)
+                return RedirectToAction("Index", "Home");
+            int Id = (int)Session["OID"];
+            job.OrganizationId = Id;
+            if (new CareerEntities().Jobs.Any(x => x.Id == job.Id && x.OrganizationId == Id))
+                emp.Edit(job);
             return RedirectToAction("EmployerJobs");
         }
         public ActionResult DeleteJob(int id)
         {
+            if (Session["OName"] == null)
+                return RedirectToAction("Index", "Home");
+            int Id = (int)Session["OID"];
             CareerEntities caree = new CareerEntities();
-            emp.DeleteJob(id);
+            if (caree.Jobs.Any(x => x.Id == id && x.OrganizationId == Id))
+                emp.DeleteJob(id);
             return RedirectToAction("EmployerJobs"); 
         }
         public ActionResult SearchCV()
         {
+            if (Session["OID"] == null)
+                return RedirectToAction("Index", "Home");
             int uid = (int)Session["OID"];
             return View(emp.Recieved(uid));
         }
@@ -93,7 +104,9 @@ namespace Template.Controllers
             
             foreach (Language skills in ent.Languages.Where(x=>x.Name.Contains(skill)||x.Name.Contains(skill2)||x.Name.Contains(skill3)).ToList())
             {
-                PersonalInformation info = ent.PersonalInformations.First(x => x.UId == skills.UserId);
+                PersonalInformation info = ent.PersonalInformations.FirstOrDefault(x => x.UId == skills.UserId);
+                if (info == null)
+                    continue;
                 RequiredCandidate can = new RequiredCandidate();
                 can.name = info.FName+" "+info.LName;
                 can.Location = info.Address;
@@ -106,7 +119,7 @@ namespace Template.Controllers
             foreach (PersonalInformation pos in li)
             {
                 RequiredCandidate can = new RequiredCandidate();
-                can.name = pos.FName + pos.LName;
+                can.name = pos.FName + " " + pos.LName;
                 can.Location = pos.Address + " " + pos.Country;
                 can.ExpectedSalary = pos.ExpectedSalary.ToString();
                 can.Experience = pos.Expereince;
@@ -121,19 +134,23 @@ namespace Template.Controllers
         }
 
 
-        public PartialViewResult CandidateDetails(string name)
+        public ActionResult CandidateDetails(string name)
         {
+            if (Session["OID"] == null)
+                return RedirectToAction("Index", "Home");
             int id = (int)Session["OID"];
             return PartialView(emp.Candidate(name,id));
         }
-        public PartialViewResult ApplicantDetails(string name)
+        public ActionResult ApplicantDetails(string name)
         {
+            if (Session["OID"] == null)
+                return RedirectToAction("Index", "Home");
             int id = (int)Session["OID"];
             CareerEntities ent = new CareerEntities();
 
-            ReceivedResume rec = ent.ReceivedResumes.First(x => x.Name.Equals( name));
-            PersonalInformation person=ent.PersonalInformations.First(x=>x.FName.Contains(name));
-            User user=ent.Users.First(x=>x.FName.Equals(person.FName));
+            ReceivedResume rec = ent.ReceivedResumes.First(x => x.Name.Equals( name) && x.OrgId == id);
+            PersonalInformation person=ent.PersonalInformations.First(x=>x.UId == rec.UserId);
+            User user=ent.Users.First(x=>x.Id == rec.UserId);
             Applicant applicant=new Applicant();
             applicant.Name=name;
             applicant.Address=person.Address;
@@ -145,12 +162,14 @@ namespace Template.Controllers
         }
         public ActionResult SaveResume(string name)
         {
+            if (Session["OID"] == null)
+                return RedirectToAction("Index", "Home");
              int id = (int)Session["OID"];
             CareerEntities ent = new CareerEntities();
             SavedResume res = new SavedResume();
             string[] names = name.Split(' ');
             var tempname = names[0];
-          var info = ent.PersonalInformations.First(x => x.FName.Contains(tempname));
+          var info = ent.PersonalInformations.First(x => x.FName.Equals(tempname));
             res.UserName = tempname;
             res.Experience = info.Expereince;
             res.OrganizationId =id;
@@ -165,6 +184,8 @@ namespace Template.Controllers
         }
   public ActionResult SendResponse(Inbox inb)
         {
+            if (Session["OID"] == null)
+                return RedirectToAction("Index", "Home");
               inb.OrgId = (int)Session["OID"]; 
             emp.Response(inb);
             return RedirectToAction("SearchCV");

@@ -74,6 +74,8 @@ namespace Template.Controllers
         /// <returns></returns>
         public ActionResult SaveJob(int Id)
         {
+            if (Session["UID"] == null)
+                return RedirectToAction("Index", "Home");
             int userId = (int)Session["UID"];
             SavedJob saved = new SavedJob();
             saved.JobId = Id;

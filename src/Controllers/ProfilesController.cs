@@ -47,11 +47,16 @@ namespace Template.Controllers
         }
         public ActionResult SaveEditedPersonalInformation(PersonalInformation person)
         {
+            if (Session["UID"] == null)
+                return RedirectToAction("Index", "Home");
             int userid = (int)Session["UID"];
             HttpPostedFileBase file = Request.Files[0];
-            file.SaveAs(Server.MapPath("~/Content/Resume/" + Path.GetFileName(file.FileName)));
-            string FileName = Path.GetFileName(file.FileName);
-            string path = FileName.ToString();
+            string FileName = file.ContentLength > 0 ? userid + "_" + Path.GetFileName(file.FileName) : null;
+            if (FileName != null && !ResumeController.FileTypes.Contains(Path.GetExtension(FileName).ToLower()))
+                return RedirectToAction("ResumeBuilder");
+            if (FileName != null)
+                file.SaveAs(Server.MapPath("~/Content/Resume/" + FileName));
+            string path = FileName;
             profile.SaveEditedInfo(person,userid,path);
               
             return RedirectToAction("ResumeBuilder");
@@ -111,6 +116,8 @@ namespace Template.Controllers
         public ActionResult SavePersonalInformation(PersonalInformation info)
         {
             PersonalInformation persinfo = new PersonalInformation();
+            if (Session["UID"] == null)
+                return RedirectToAction("Index", "Home");
             info.UId = (int)Session["UID"];
             CareerEntities sql = new CareerEntities();
             sql.PersonalInformations.Add(info);
@@ -120,6 +127,8 @@ namespace Template.Controllers
         public ActionResult AddResume()
         {
             CareerEntities sql = new CareerEntities();
+            if (Session["UID"] == null)
+                return RedirectToAction("Index", "Home");
             int userid = (int)Session["UID"];
             try
             {
@@ -154,6 +163,8 @@ namespace Template.Controllers
         }
         public ActionResult SaveAcademics(Academic ac)
         {
+            if (Session["UID"] == null)
+                return RedirectToAction("Index", "Home");
             int userid = (int)Session["UID"];
             profile.SaveAcademic(ac, userid);
             return RedirectToAction("ResumeBuilder");
@@ -161,12 +172,16 @@ namespace Template.Controllers
 
         public ActionResult SaveProjects(Project pro)
         {
+            if (Session["UID"] == null)
+                return RedirectToAction("Index", "Home");
             int userid = (int)Session["UID"];
             profile.SaveProjects(pro, userid);
            return RedirectToAction("ResumeBuilder");
         }
         public ActionResult SaveExperience(Exprience ex)
         {
+            if (Session["UID"] == null)
+                return RedirectToAction("Index", "Home");
             int userid = (int)Session["UID"];
             profile.SaveExperience(ex, userid);
             return RedirectToAction("ResumeBuilder");
@@ -174,6 +189,8 @@ namespace Template.Controllers
         }
         public ActionResult SaveSkills(Skill skill)
         {
+            if (Session["UID"] == null)
+                return RedirectToAction("Index", "Home");
             int userid = (int)Session["UID"];
             profile.SaveSkills(skill,userid);
             return RedirectToAction("ResumeBuilder");
@@ -182,12 +199,16 @@ namespace Template.Controllers
         }
         public ActionResult SaveAchives(Achievement ac)
         {
+            if (Session["UID"] == null)
+                return RedirectToAction("Index", "Home");
             int userid = (int)Session["UID"];
             profile.SaveAchive(ac,userid);
             return RedirectToAction("ResumeBuilder");
         }
         public ActionResult SaveLanguage(Language lan)
         {
+            if (Session["UID"] == null)
+                return RedirectToAction("Index", "Home");
             int userid = (int)Session["UID"];
             profile.SaveLanguages(lan, userid);
             return RedirectToAction("ResumeBuilder");
@@ -195,19 +216,21 @@ namespace Template.Controllers
         }
         public ActionResult Apply(int id)
         {
+            if (Session["UID"] == null)
+                return RedirectToAction("Index", "Home");
             int userid = (int)Session["UID"];
             CareerEntities career = new CareerEntities();
             ReceivedResume res = new ReceivedResume();
             try {
+                    Job job = career.Jobs.First(x => x.Id == id);
                     List<ReceivedResume> appliedJobs = career.ReceivedResumes.ToList(); ;
                     foreach (ReceivedResume temp in appliedJobs)
                     {
-                        if (temp.UserId == userid && temp.UserId != null)
+                        if (temp.UserId == userid && temp.UserId != null && temp.Job == job.JobName && temp.OrgId == job.OrganizationId)
                         {
                             return RedirectToAction("JobDetails", "Jobs", new { id = id });
                         }
                     }
-                    Job job = career.Jobs.First(x => x.Id == id);
                     res.Job = job.JobName;
                     res.UserId = userid;
                     res.OrgId = job.OrganizationId;
@@ -219,6 +242,8 @@ namespace Template.Controllers
             }
             catch (Exception e)
             {
+                    if (!career.PersonalInformations.Any(x => x.UId == userid))
+                        return RedirectToAction("ResumeBuilder");
                     Job job = career.Jobs.First(x => x.Id == id);
                     res.Job = job.JobName;
                     res.UserId = userid;

@@ -1,6 +1,7 @@
 using Template.Models;
 using System;
 using System.IO;
+using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 
@@ -9,6 +10,10 @@ namespace Template.Controllers
     public class ResumeController : Controller
     {
         
+        /// <summary>
+        /// Types a resume or photo may have: Content/Resume is served as it is, so no page or script may go there
+        /// </summary>
+        public static readonly string[] FileTypes = { ".pdf", ".doc", ".docx", ".odt", ".rtf", ".txt", ".jpg", ".jpeg", ".png", ".gif" };
         public ActionResult Resume()
         {
             return View();
@@ -31,10 +36,14 @@ namespace Template.Controllers
         [HttpPost]
         public ActionResult Save(Resume resume)
         {
+            if (Session["UID"] == null)
+                return RedirectToAction("Index", "Home");
             resume.UserID = (int)Session["UID"];
             HttpPostedFileBase file = Request.Files[0];
-            file.SaveAs(Server.MapPath("~/Content/Resume/" + Path.GetFileName(file.FileName)));
-            string FileName = Path.GetFileName(file.FileName);
+            string FileName = resume.UserID + "_" + Path.GetFileName(file.FileName);
+            if (!FileTypes.Contains(Path.GetExtension(FileName).ToLower()))
+                return RedirectToAction("Upload");
+            file.SaveAs(Server.MapPath("~/Content/Resume/" + FileName));
             string path = FileName.ToString();
             resume.path=path;
             CareerEntities career = new CareerEntities();

@@ -71,6 +71,7 @@ namespace Template.Models
                foreach (SavedResume j in resume) {
                  career.SavedResumes.Remove(j);
             }
+               career.SavedJobs.RemoveRange(career.SavedJobs.Where(x => x.Job.OrganizationId == id));
                var job = career.Jobs.Where(x => x.OrganizationId == id);
                foreach (Job j in job)
                {

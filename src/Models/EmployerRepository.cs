@@ -30,7 +30,7 @@ namespace Template.Models
         public CandidateDetails Candidate(String name,int id) {
             String[] temps = name.Split(' ');
             String tempname = temps[0];
-            PersonalInformation person =  ce.PersonalInformations.First(x=>x.FName.Contains(tempname));
+            PersonalInformation person =  ce.PersonalInformations.First(x=>x.FName.Equals(tempname));
             
             CandidateDetails details = new CandidateDetails();
             details.Name = name;
@@ -87,8 +87,7 @@ namespace Template.Models
             Organization user = ce.Organizations.First(x => x.Name.Equals(temp.CompanyName));
             Job job = ce.Jobs.First(x => x.OrganizationId == user.Id && x.Id == temp.Id);
             try {
-                SavedJob saved = ce.SavedJobs.First(x => x.JobId == id);
-                ce.SavedJobs.Remove(saved);
+                ce.SavedJobs.RemoveRange(ce.SavedJobs.Where(x => x.JobId == id));
                 ce.Jobs.Remove(job);
                 ce.SaveChanges();
             }

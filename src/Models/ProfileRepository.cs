@@ -27,7 +27,7 @@ namespace Template.Models
             x.LinkedIn = person.LinkedIn;
             x.Mobile = person.Mobile;
             x.UId = userid;
-            x.ProfilePic = path;
+            x.ProfilePic = path ?? x.ProfilePic;
 
             person.UId = userid;
 

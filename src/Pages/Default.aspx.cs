@@ -15,6 +15,7 @@ namespace Template.Pages
 		/// </summary>
 		protected override void OnInit(EventArgs e)
 		{
+			base.OnInit(e);
 			string Template = "1";
 			if (Request.QueryString["Template"] != null)
 			{
