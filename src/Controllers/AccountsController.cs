@@ -75,7 +75,7 @@ namespace Template.Controllers
               
             }
             User u = new Template.Models.User();
-            CareerEntities ent = new CareerEntities();
+            using (CareerEntities ent = new CareerEntities())
             try
             {
                 /// For User Account Log IN

@@ -52,7 +52,7 @@ namespace Template.Controllers
                 job.OrganizationId = (int)Session["OID"] ;
                 job.CompanyName = (string)Session["OName"];
                 emp.PostJob(job);
-                ViewBag.Success = "Job Has Been Posted";
+                TempData["Success"] = "Job Has Been Posted";
                 return RedirectToAction("Employer", "Employer");
             }
             return RedirectToAction("Index", "Home");
