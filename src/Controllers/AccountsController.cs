@@ -74,7 +74,7 @@ namespace Template.Controllers
 
               
             }
-            User u = new Template.Models.User();
+            User u;
             using (CareerEntities ent = new CareerEntities())
             try
             {
@@ -87,7 +87,7 @@ namespace Template.Controllers
             catch (Exception)
             {
                 /// For Organization Account Log IN
-                Organization org = new Organization();
+                Organization org;
                 try
                 {
                     Session["Name"] = null;

@@ -42,8 +42,7 @@ namespace Template.Controllers
         {
             if (Session["Name"] == "admin")
             {
-                ArrayList job = new ArrayList();
-                job = admins.Jobs();
+                ArrayList job = admins.Jobs();
                 return View(job);
             }
             return RedirectToAction("Index", "Home");

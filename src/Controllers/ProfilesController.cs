@@ -21,8 +21,7 @@ namespace Template.Controllers
         public ActionResult ResumeBuilder()
         {
             CV universalmodel = new CV();
-            PersonalInformation personal = new PersonalInformation();
-            personal = null;
+            PersonalInformation personal;
             CareerEntities sql = new CareerEntities();
             if (Session["Name"] != null)
             {
@@ -56,8 +55,7 @@ namespace Template.Controllers
                 return RedirectToAction("ResumeBuilder");
             if (FileName != null)
                 file.SaveAs(Server.MapPath("~/Content/Resume/" + FileName));
-            string path = FileName;
-            profile.SaveEditedInfo(person,userid,path);
+            profile.SaveEditedInfo(person,userid,FileName);
               
             return RedirectToAction("ResumeBuilder");
         }
@@ -80,7 +78,6 @@ namespace Template.Controllers
                 int userid = (int)Session["UID"];
                 ArrayList savedJobs = new ArrayList();
                 CareerEntities sql = new CareerEntities();
-                sql.SavedJobs.Where(x => x.UserId == userid);
                 foreach (Job jobs in sql.Jobs.ToList())
                 {
                     try{
@@ -115,7 +112,6 @@ namespace Template.Controllers
         }
         public ActionResult SavePersonalInformation(PersonalInformation info)
         {
-            PersonalInformation persinfo = new PersonalInformation();
             if (Session["UID"] == null)
                 return RedirectToAction("Index", "Home");
             info.UId = (int)Session["UID"];
@@ -132,9 +128,8 @@ namespace Template.Controllers
             int userid = (int)Session["UID"];
             try
             {
-                CVList cvList = new CVList();
                 Resume temp = sql.Resumes.First(x => x.UserID == userid);
-                String filename = (String)temp.path;
+                String filename = temp.path;
                 Response.ContentType = "application/octet-stream";
                 Response.AppendHeader("Content-Disposition", "attachment;filename=" + filename);
                 Response.TransmitFile(Server.MapPath("~/Content/Resume/" + filename));
@@ -223,7 +218,7 @@ namespace Template.Controllers
             ReceivedResume res = new ReceivedResume();
             try {
                     Job job = career.Jobs.First(x => x.Id == id);
-                    List<ReceivedResume> appliedJobs = career.ReceivedResumes.ToList(); ;
+                    List<ReceivedResume> appliedJobs = career.ReceivedResumes.ToList();
                     foreach (ReceivedResume temp in appliedJobs)
                     {
                         if (temp.UserId == userid && temp.UserId != null && temp.Job == job.JobName && temp.OrgId == job.OrganizationId)

@@ -44,8 +44,7 @@ namespace Template.Controllers
             if (!FileTypes.Contains(Path.GetExtension(FileName).ToLower()))
                 return RedirectToAction("Upload");
             file.SaveAs(Server.MapPath("~/Content/Resume/" + FileName));
-            string path = FileName.ToString();
-            resume.path=path;
+            resume.path=FileName;
             CareerEntities career = new CareerEntities();
             career.Resumes.Add(resume);
             career.SaveChanges();

@@ -11,7 +11,7 @@ namespace Template.Models
         public ArrayList EmployerJobs(int id)
         {
             ArrayList mylist = new ArrayList();
-            foreach (Job temps in ce.Jobs.Where(x=>x.OrganizationId==id).Select(x=>x))
+            foreach (Job temps in ce.Jobs.Where(x=>x.OrganizationId==id))
             {
                 mylist.Add(temps);
             }  

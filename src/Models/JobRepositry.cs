@@ -26,10 +26,6 @@ namespace Template.Models
         {
             CareerEntities ment = new CareerEntities();
             ArrayList a = new ArrayList();
-            DateTime date;
-            date = new DateTime();
-            var x = ment.Jobs.Where(p => p.Date_Posted.Equals(date));
-
             foreach (Job p in ment.Jobs)
             {
                 a.Add(p);

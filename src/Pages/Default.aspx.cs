@@ -19,7 +19,7 @@ namespace Template.Pages
 			string Template = "1";
 			if (Request.QueryString["Template"] != null)
 			{
-				Template = Request.QueryString["Template"].ToString();
+				Template = Request.QueryString["Template"];
 				// Anything but "1", "2" or "3" falls back to "1", so the query string never picks
 				// an arbitrary template file.
 				if (Template != "1" && Template != "2" && Template != "3") Template = "1";
