@@ -9,9 +9,9 @@ namespace Template.Controllers
     public class AdminController : Controller
     {
         private IAdminRepository admins;
-        public AdminController(IAdminRepository adin)
+        public AdminController(IAdminRepository admin)
         {
-            admins = adin;
+            admins = admin;
         }
         // GET: Admin
         public ActionResult Index()

@@ -83,8 +83,8 @@ namespace Template.Controllers
             if (Session["OName"] == null)
                 return RedirectToAction("Index", "Home");
             int Id = (int)Session["OID"];
-            CareerEntities caree = new CareerEntities();
-            if (caree.Jobs.Any(x => x.Id == id && x.OrganizationId == Id))
+            CareerEntities career = new CareerEntities();
+            if (career.Jobs.Any(x => x.Id == id && x.OrganizationId == Id))
                 emp.DeleteJob(id);
             return RedirectToAction("EmployerJobs"); 
         }
@@ -92,8 +92,8 @@ namespace Template.Controllers
         {
             if (Session["OID"] == null)
                 return RedirectToAction("Index", "Home");
-            int uid = (int)Session["OID"];
-            return View(emp.Recieved(uid));
+            int id = (int)Session["OID"];
+            return View(emp.Recieved(id));
         }
         public ActionResult Searched(string education,string expe, string skill, string skill2, string skill3,string location)
         {

@@ -21,28 +21,28 @@ namespace Template.Models
         public ArrayList Employers()
         {
             ArrayList emp = new ArrayList();
-            foreach (Organization user in career.Organizations) {
-                 emp.Add(user);
+            foreach (Organization org in career.Organizations) {
+                 emp.Add(org);
             }
             return emp;
         }
         public ArrayList Users()
         {
-            ArrayList emp = new ArrayList();
+            ArrayList users = new ArrayList();
             foreach (User user in career.Users)
             {
-                emp.Add(user);
+                users.Add(user);
             }
-            return emp;
+            return users;
         }
         public ArrayList Jobs()
         {
-            ArrayList emp = new ArrayList();
-            foreach (Job user in career.Jobs)
+            ArrayList jobs = new ArrayList();
+            foreach (Job job in career.Jobs)
             {
-                emp.Add(user);
+                jobs.Add(job);
             }
-            return emp;
+            return jobs;
         }
         public User UserDetail(int id) {
             User user = career.Users.First(x=>x.Id==id);
@@ -58,8 +58,8 @@ namespace Template.Models
             return emp;
         }
         public void DeleteJob(int id) {
-            var job = career.SavedJobs.Where(x => x.JobId== id);
-            foreach (SavedJob j in job) {
+            var saved = career.SavedJobs.Where(x => x.JobId== id);
+            foreach (SavedJob j in saved) {
                 career.SavedJobs.Remove(j);
             }
             Job delete = career.Jobs.First(x => x.Id == id);
@@ -68,8 +68,8 @@ namespace Template.Models
         }
         public void DeleteEmp(int id) {
             var resume = career.SavedResumes.Where(x => x.OrganizationId == id);
-               foreach (SavedResume j in resume) {
-                 career.SavedResumes.Remove(j);
+               foreach (SavedResume r in resume) {
+                 career.SavedResumes.Remove(r);
             }
                career.SavedJobs.RemoveRange(career.SavedJobs.Where(x => x.Job.OrganizationId == id));
                var job = career.Jobs.Where(x => x.OrganizationId == id);
@@ -87,44 +87,44 @@ namespace Template.Models
                      career.PersonalInformations.Remove(pers);
                  }
                  var lan = career.Languages.Where(x => x.UserId== id);
-                 foreach (Language pers in lan)
+                 foreach (Language l in lan)
                  {
-                     career.Languages.Remove(pers);
+                     career.Languages.Remove(l);
                  }
                  var pro = career.Projects.Where(x => x.UserId == id);
-                 foreach (Project pers in pro)
+                 foreach (Project p in pro)
               {
-                  career.Projects.Remove(pers);
+                  career.Projects.Remove(p);
               }
                  var saved = career.SavedJobs.Where(x => x.UserId == id);
-                 foreach (SavedJob pers in saved)
+                 foreach (SavedJob j in saved)
                  {
-                     career.SavedJobs.Remove(pers);
+                     career.SavedJobs.Remove(j);
                  }
                  var skill = career.Skills.Where(x => x.UserId == id);
-                 foreach (Skill pers in skill)
+                 foreach (Skill s in skill)
                  {
-                     career.Skills.Remove(pers);
+                     career.Skills.Remove(s);
                  }
                 var acad = career.Academics.Where(x => x.UserId == id);
-                foreach (Academic pers in acad)
+                foreach (Academic a in acad)
                  {
-                     career.Academics.Remove(pers);
+                     career.Academics.Remove(a);
                  }
                  var achive = career.Achievements.Where(x => x.UserId == id);
-                 foreach (Achievement pers in achive)
+                 foreach (Achievement a in achive)
                  {
-                     career.Achievements.Remove(pers);
+                     career.Achievements.Remove(a);
                  }
                  var resume = career.Resumes.Where(x => x.UserID == id);
-                 foreach (Resume pers in resume)
+                 foreach (Resume r in resume)
                  {
-                     career.Resumes.Remove(pers);
+                     career.Resumes.Remove(r);
                  }
                  var exp = career.Expriences.Where(x => x.UserId == id);
-                 foreach (Exprience pers in exp)
+                 foreach (Exprience e in exp)
                  {
-                     career.Expriences.Remove(pers);
+                     career.Expriences.Remove(e);
                  }
              User delete = career.Users.First(x => x.Id == id);
              career.Users.Remove(delete);

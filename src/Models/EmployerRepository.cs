@@ -11,9 +11,9 @@ namespace Template.Models
         public ArrayList EmployerJobs(int id)
         {
             ArrayList mylist = new ArrayList();
-            foreach (Job temps in ce.Jobs.Where(x=>x.OrganizationId==id))
+            foreach (Job job in ce.Jobs.Where(x=>x.OrganizationId==id))
             {
-                mylist.Add(temps);
+                mylist.Add(job);
             }  
             
             return mylist;
@@ -84,8 +84,8 @@ namespace Template.Models
         public void DeleteJob(int id)
         {
             Job temp = ce.Jobs.First(x=>x.Id==id);
-            Organization user = ce.Organizations.First(x => x.Name.Equals(temp.CompanyName));
-            Job job = ce.Jobs.First(x => x.OrganizationId == user.Id && x.Id == temp.Id);
+            Organization org = ce.Organizations.First(x => x.Name.Equals(temp.CompanyName));
+            Job job = ce.Jobs.First(x => x.OrganizationId == org.Id && x.Id == temp.Id);
             try {
                 ce.SavedJobs.RemoveRange(ce.SavedJobs.Where(x => x.JobId == id));
                 ce.Jobs.Remove(job);

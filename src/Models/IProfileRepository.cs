@@ -7,12 +7,12 @@ namespace Template.Models
     {
         void SaveEditedInfo(PersonalInformation person, int userid, string path);
         CVList CV(int userid);
-        void SaveAcademic(Academic ac, int user);
+        void SaveAcademic(Academic ac, int id);
         void SaveProjects(Project pro, int id);
-        void SaveAchive(Achievement pro, int id);
-        void SaveLanguages(Language pro, int id);
-        void SaveSkills(Skill pro, int id);
-        void SaveExperience(Exprience pro, int id);
+        void SaveAchive(Achievement ac, int id);
+        void SaveLanguages(Language lan, int id);
+        void SaveSkills(Skill skill, int id);
+        void SaveExperience(Exprience ex, int id);
         ArrayList jobs();
     }
 }

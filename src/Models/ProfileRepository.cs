@@ -92,28 +92,28 @@ namespace Template.Models
             ce.Projects.Add(pro);
             ce.SaveChanges();
         }
-        public void SaveAchive(Achievement pro, int id)
+        public void SaveAchive(Achievement ac, int id)
         {
-            pro.UserId = id;
-            ce.Achievements.Add(pro);
+            ac.UserId = id;
+            ce.Achievements.Add(ac);
             ce.SaveChanges();
         }
-        public void SaveLanguages(Language pro, int id)
+        public void SaveLanguages(Language lan, int id)
         {
-            pro.UserId = id;
-            ce.Languages.Add(pro);
+            lan.UserId = id;
+            ce.Languages.Add(lan);
             ce.SaveChanges();
         }
-        public void SaveSkills(Skill pro, int id)
+        public void SaveSkills(Skill skill, int id)
         {
-            pro.UserId = id;
-            ce.Skills.Add(pro);
+            skill.UserId = id;
+            ce.Skills.Add(skill);
             ce.SaveChanges();
         }
-        public void SaveExperience(Exprience pro, int id)
+        public void SaveExperience(Exprience ex, int id)
         {
-            pro.UserId = id;
-            ce.Expriences.Add(pro);
+            ex.UserId = id;
+            ce.Expriences.Add(ex);
             ce.SaveChanges();
         }
         public ArrayList jobs()

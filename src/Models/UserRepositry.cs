@@ -23,8 +23,8 @@ namespace Template.Models
         }
         public bool Check(String email)
         {
-            int user = _ment.PersonalInformations.Count(x => x.Email.Equals(email));
-            if (user > 0)
+            int count = _ment.PersonalInformations.Count(x => x.Email.Equals(email));
+            if (count > 0)
             {
                 return true;
             }
